@@ -1,0 +1,24 @@
+using System;
+using LORLEDOR.Cache.Contracts.Instrument.Data;
+
+namespace LORLEDOR.Cache.Instrument.Data
+{
+    /// <summary>
+    /// One channel setting pair.
+    /// </summary>
+    public class ChannelSettingKeyValue : IChannelSettingKeyValue
+    {
+        public virtual DateTime CreatedOn { get; set; }
+        public virtual Guid Id { get; set; }
+        public virtual DateTime ModifiedOn { get; set; }
+        public virtual Property Name { get; set; }
+        public virtual ChannelSetting Setting { get; set; }
+        public virtual Property Value { get; set; }
+
+        public override string ToString()
+        {
+            // Name and Value use Property.ToString, so each one spans several lines.
+            return $"**ChannelSettingKeyValue**\r\nName: {Name}\r\nValue: {Value}";
+        }
+    }
+}

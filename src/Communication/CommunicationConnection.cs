@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using LORLEDOR.Communication.Contracts;
 using LORLEDOR.Core;
 using LORLEDOR.DataStructures;
 using LORLEDOR.Instrument.Class;

@@ -1,5 +1,4 @@
 using System;
-using LORLEDOR.Cache.Contracts.Instrument.Data;
 
 namespace LORLEDOR.Cache.Instrument.Data
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LORLEDOR.Cache.Contracts.Instrument.Data;
 
 namespace LORLEDOR.Cache.Instrument.Data
 {

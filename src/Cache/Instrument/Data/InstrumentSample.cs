@@ -1,4 +1,3 @@
-using LORLEDOR.Cache.Contracts.Instrument.Data;
 using System;
 
 namespace LORLEDOR.Cache.Instrument.Data

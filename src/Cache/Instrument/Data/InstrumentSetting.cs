@@ -1,4 +1,3 @@
-using LORLEDOR.Cache.Contracts.Instrument.Data;
 using System;
 using System.Collections.Generic;
 

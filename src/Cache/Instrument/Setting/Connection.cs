@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using LORLEDOR.Cache.Contracts.Instrument.Setting;
 
 namespace LORLEDOR.Cache.Instrument.Setting
 {

@@ -1,4 +1,3 @@
-using LORLEDOR.Cache.Contracts.Instrument.Setting;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LORLEDOR.Cache.Contracts.Instrument.Setting;
 
 namespace LORLEDOR.Cache.Instrument.Setting
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using LORLEDOR.Cache.Contracts.Instrument.Setting;
 
 namespace LORLEDOR.Cache.Instrument.Setting
 {

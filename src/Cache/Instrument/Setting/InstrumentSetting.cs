@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
-using LORLEDOR.Cache.Contracts.Instrument.Setting;
 
 namespace LORLEDOR.Cache.Instrument.Setting
 {

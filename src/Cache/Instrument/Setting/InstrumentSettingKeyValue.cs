@@ -1,7 +1,5 @@
-using LORLEDOR.Cache.Contracts.Instrument.Setting;
 using System;
 using System.Runtime.Serialization;
-using Contract = LORLEDOR.Cache.Contracts.Instrument.Setting;
 
 namespace LORLEDOR.Cache.Instrument.Setting
 {

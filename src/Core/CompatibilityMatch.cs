@@ -1,0 +1,12 @@
+namespace LORLEDOR.Core
+{
+    /// <summary>
+    /// How well a driver matches the attached device.
+    /// </summary>
+    public enum CompatibilityMatch
+    {
+        None,
+        Partial,
+        Full
+    }
+}

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using LORLEDOR.DataStructures;
 using Xunit;
 
@@ -11,7 +12,7 @@ namespace LORLEDOR.Tests
         {
             var contact = DateTimeOffset.Now;
             var status = new DeviceStatus { Running = true, Communicating = true, LastContact = contact };
-            status.StatusList.Add(new System.Collections.Generic.KeyValuePair<string, bool>("Door", true));
+            status.StatusList.Add(new KeyValuePair<string, bool>("Door", true));
 
             var widened = new ApexZDeviceStatus(status);
 

@@ -7,8 +7,10 @@ namespace LORLEDOR.DataStructures
     /// Filter and paging for a record lookup; null dates and paging values mean no limit on that
     /// side.
     /// </summary>
-    public class DeviceRecordQuery
+    public class DeviceRecordQuery : IDeviceRecordQuery
     {
+        public int Count { get; set; }
+
         public bool DescendingOrder { get; set; }
 
         public DateTime? EndDate { get; set; }

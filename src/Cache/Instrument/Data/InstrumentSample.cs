@@ -5,7 +5,7 @@ namespace LORLEDOR.Cache.Instrument.Data
     /// <summary>
     /// Links a sample to its instrument, using both objects and raw ids; either form may be null.
     /// </summary>
-    public class InstrumentSample 
+    public class InstrumentSample : IInstrumentSample
     {
         public Instrument Instrument { get; set; }
         public Sample Sample { get; set; }

@@ -5,8 +5,5 @@ namespace LORLEDOR.Core
     /// </summary>
     public enum CompatibilityMatch
     {
-        None,
-        Partial,
-        Full
     }
 }

@@ -206,8 +206,10 @@ namespace LORLEDOR.Core
                             }
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        // an action failed; note the error on the console and continue with the rest of the items
+                        Console.WriteLine("Action Failed - " + ex.Message);
                     }
                 }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.IO;
 using System.Threading;
 using LORLEDOR.Core;
 using LORLEDOR.DataStructures;
@@ -51,6 +52,31 @@ namespace LORLEDOR.Tests
                 Assert.True(next.Wait(Wait));
             }
             Assert.False(expiredRan);
+        }
+
+        [Fact]
+        public void ActionThatThrowsIsReportedAndTheNextStillRuns()
+        {
+            var next = new ManualResetEventSlim();
+            var output = new StringWriter();
+            var console = Console.Out;
+            Console.SetOut(TextWriter.Synchronized(output));
+            try
+            {
+                using (var queue = new ActionQueueManager())
+                {
+                    var gate = HoldWorker(queue);
+                    queue.HighPriorityEnQueue(new QueueItem(() => throw new InvalidOperationException("meter offline"), 10000));
+                    queue.HighPriorityEnQueue(new QueueItem(next.Set, 10000));
+                    gate.Set();
+                    Assert.True(next.Wait(Wait));
+                }
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            Assert.Contains("meter offline", output.ToString());
         }
 
         [Fact]

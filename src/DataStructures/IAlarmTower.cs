@@ -32,7 +32,7 @@ namespace LORLEDOR.DataStructures
         /// <summary>
         /// Resets the states whose names are in the list.
         /// </summary>
-        bool ResetStates(List<string> satates);
+        bool ResetStates(List<string> states);
 
         #endregion
     }

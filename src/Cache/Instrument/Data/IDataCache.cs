@@ -86,10 +86,10 @@ namespace LORLEDOR.Cache.Instrument.Data
 		/// <summary>
 		/// Creates the setting key values.
 		/// </summary>
-		/// <param name="instrumentSetting">The channel setting.</param>
+		/// <param name="channelSetting">The channel setting.</param>
 		/// <param name="settings">The settings.</param>
 		/// <returns>IList&lt;ChannelSettingKeyValue&gt;.</returns>
-		IList<ChannelSettingKeyValue> CreateSettingKeyValues(ChannelSetting instrumentSetting, IList<KeyValuePair<string, string>> settings);
+		IList<ChannelSettingKeyValue> CreateSettingKeyValues(ChannelSetting channelSetting, IList<KeyValuePair<string, string>> settings);
 
 		/// <summary>
 		/// Creates the setting key values.

@@ -80,10 +80,10 @@ namespace LORLEDOR.Cache.Instrument.Setting
         /// <summary>
         /// Creates the setting key values.
         /// </summary>
-        /// <param name="instrumentSetting">The connection setting.</param>
+        /// <param name="connectionSetting">The connection setting.</param>
         /// <param name="settings">The settings.</param>
         /// <returns>IList&lt;ConnectionSettingKeyValue&gt;.</returns>
-        IList<ConnectionSettingKeyValue> CreateSettingKeyValues(ConnectionSetting instrumentSetting, IList<KeyValuePair<string, string>> settings);
+        IList<ConnectionSettingKeyValue> CreateSettingKeyValues(ConnectionSetting connectionSetting, IList<KeyValuePair<string, string>> settings);
 
         #endregion
 

@@ -19,7 +19,7 @@ namespace LORLEDOR.Core
         // protects dispose and finalization
         private readonly object disposeLock = new object();
 
-        // protects syncingTask and tasks
+        // protects the queues and the worker's wait
         private readonly object queueLock = new object();
 
         #endregion
@@ -39,8 +39,8 @@ namespace LORLEDOR.Core
         // queueWorker is the thread that we will attempt to process our tasks or shutdown the queue.
         private Task queueWorker;
 
-        // cancellationToken will be used to cancel the queueWorker
-        private readonly CancellationTokenSource cancellationToken = new CancellationTokenSource();
+        // cancellationTokenSource will be used to cancel the queueWorker
+        private readonly CancellationTokenSource cancellationTokenSource = new CancellationTokenSource();
         
         #endregion
 
@@ -75,16 +75,15 @@ namespace LORLEDOR.Core
                     lock (queueLock)
                     {
                         // Stop any further work on Queues.
-                        cancellationToken.Cancel();
+                        cancellationTokenSource.Cancel();
                         // Release control back to our dequeue thread so that it can exit.
                         Monitor.PulseAll(queueLock);
                     }
 
                     // Wait for the worker task thread to finish or timeout after 1 second
-                    var t = new[] { queueWorker };
                     // Waiting throws when the task ends cancelled; the empty catch swallows it so
                     // Dispose still clears the queues.
-                    Task.WaitAll(t, 1000);
+                    Task.WaitAll(new[] { queueWorker }, 1000);
                 }
                 catch (Exception)
                 {
@@ -150,7 +149,7 @@ namespace LORLEDOR.Core
             {
                 IQueueItem queueItem = null;
 
-                while (!cancellationToken.IsCancellationRequested)
+                while (!cancellationTokenSource.IsCancellationRequested)
                 {
                     try
                     {
@@ -175,7 +174,7 @@ namespace LORLEDOR.Core
                         }
 
                         // attempt a loop until we run out of queued actions
-                        while (queueItem != null && !cancellationToken.IsCancellationRequested)
+                        while (queueItem != null && !cancellationTokenSource.IsCancellationRequested)
                         {
 
                             // Ensure the action in the queue hasn't expired its time.
@@ -214,11 +213,11 @@ namespace LORLEDOR.Core
                 }
 
                 // Check to see if we exited because of a cancellation
-                if (cancellationToken.IsCancellationRequested)
+                if (cancellationTokenSource.IsCancellationRequested)
                 {
                     // Ends the task as cancelled rather than finished normally, which is why
                     // Dispose has to catch the wait.
-                    cancellationToken.Token.ThrowIfCancellationRequested();
+                    cancellationTokenSource.Token.ThrowIfCancellationRequested();
                 }
             });
         }

@@ -50,8 +50,8 @@ namespace LORLEDOR.DataStructures
             }
 
             // With one-based indexing off, position 3 becomes mask 8; with it on, mask 4.
-            var position = ConvertBitPositionToInt(optPosition.Value);
-            return (Data & position) == position;
+            var mask = ConvertBitPositionToInt(optPosition.Value);
+            return (Data & mask) == mask;
         }
 
         /// <summary>
@@ -68,14 +68,14 @@ namespace LORLEDOR.DataStructures
                 return false;
             }
 
-            var position = ConvertBitPositionToInt(optPosition.Value);
+            var mask = ConvertBitPositionToInt(optPosition.Value);
             if (isOn)
             {
-                Data |= position;
+                Data |= mask;
             }
             else
             {
-                Data &= ~position;
+                Data &= ~mask;
             }
             return true;
         }
@@ -153,8 +153,7 @@ namespace LORLEDOR.DataStructures
                         // A failed parse leaves pos at zero and a non-boolean value reads as
                         // false.
                         int.TryParse(match.Groups[3].Value, out var pos);
-                        var boolVal = false;
-                        bool.TryParse(kvp.Value, out boolVal);
+                        bool.TryParse(kvp.Value, out var boolVal);
                         // Adding a duplicate option name throws, because Options is a Dictionary.
                         returnValue.Options.Add(new KeyValuePair<string, int>(optionName, pos));
                         returnValue.SetOption(optionName, boolVal);
@@ -169,7 +168,7 @@ namespace LORLEDOR.DataStructures
         {
             // Shifts only use the low five bits of the count, so position 32 wraps to bit 0;
             // one-based position 0 becomes a shift of -1.
-            return oneIndex ? 1 << (position -= 1) : 1 << position;
+            return oneIndex ? 1 << (position - 1) : 1 << position;
         }
     }
 }

@@ -34,11 +34,10 @@ namespace LORLEDOR.DataStructures
             // Even positions use the low nibble of a byte, odd ones the high nibble; position 3
             // reads the high nibble of byte 1.
             var bytePos = GetBytePosition(nibblePos.Value);
-            var rem = nibblePos % 2;
-            var mask = rem == 1 ? ZerosRight : ZerosLeft;
-            var maskedByte = (byteData[bytePos] & (byte)mask);
-            var leftShift = nibblePos % 2 * 4;
-            var shifted = (maskedByte >> leftShift);
+            var mask = nibblePos % 2 == 1 ? ZerosRight : ZerosLeft;
+            var maskedByte = (byteData[bytePos] & mask);
+            var rightShift = nibblePos % 2 * 4;
+            var shifted = (maskedByte >> rightShift);
 
             return (byte)shifted;
         }
@@ -59,7 +58,7 @@ namespace LORLEDOR.DataStructures
             var valByte = BitConverter.IsLittleEndian ? valBytes[0] : valBytes[valBytes.Length - 1];
             var lShift = nibblePos % 2 * 4;
             valByte = (byte)(valByte << lShift);
-            var zeroByte = (byte)(nibblePos % 2 == 1 ? ZerosLeft : ZerosRight);
+            var zeroByte = nibblePos % 2 == 1 ? ZerosLeft : ZerosRight;
             var bytePos = GetBytePosition(nibblePos.Value);
             var zeroMask = BitConverter.ToInt32(GetZeroMask(zeroByte, bytePos), 0);
             // Clearing the old bits first is required; OR alone could only add bits.

@@ -29,11 +29,9 @@ namespace LORLEDOR.DataStructures
 
             // A plain DeviceStatus has no such flags, so both default to false unless the source
             // is already this type.
-            var s = status as ApexZDeviceStatus;
-            RemoteMode = s != null && s.RemoteMode;
-
-            var d = status as ApexZDeviceStatus;
-            UsersEnabled = d != null && d.UsersEnabled;
+            var apexZStatus = status as ApexZDeviceStatus;
+            RemoteMode = apexZStatus != null && apexZStatus.RemoteMode;
+            UsersEnabled = apexZStatus != null && apexZStatus.UsersEnabled;
         }
 
         [DataMember]

@@ -4,7 +4,6 @@ using System.Linq;
 using LORLEDOR.Core;
 using LORLEDOR.DataStructures;
 using LORLEDOR.Instrument.Class;
-using ConnectionTypes = LORLEDOR.Core.ConnectionTypes;
 
 namespace LORLEDOR.Communication
 {
